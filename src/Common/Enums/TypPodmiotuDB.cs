@@ -1,0 +1,10 @@
+namespace Common.Enums
+{
+    /// <summary>
+    /// Rodzaj podmiotu w tabeli Kontrahent.
+    /// </summary>
+    public enum TypPodmiotuDB
+    {
+        ofirma
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Enums
+{
+    public enum TypWysylki
+    {
+        sms,
+        email
+    }
+}

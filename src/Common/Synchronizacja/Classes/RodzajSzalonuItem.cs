@@ -1,0 +1,10 @@
+using Common.Enums;
+
+namespace Common.Synchronizacja.Classes
+{
+    public class RodzajSzalonuItem
+    {
+        public RodzajSzablonu RodzajSzablonu { get; set; }
+        public string Nazwa { get; set; }
+    }
+}

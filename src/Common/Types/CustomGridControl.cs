@@ -1,0 +1,8 @@
+using DevExpress.XtraGrid;
+
+namespace Common.Types
+{
+    public class CustomGridControl : GridControl
+    {
+    }
+}
