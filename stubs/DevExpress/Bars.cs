@@ -163,7 +163,7 @@ namespace DevExpress.XtraBars.Ribbon
             Text = text;
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+            var panel = new FlowLayoutPanel { Location = new Point(3, 18), AutoSize = true, WrapContents = false };
             Controls.Add(panel);
             ItemLinks = new BarItemLinks(panel);
         }

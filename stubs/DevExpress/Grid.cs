@@ -154,6 +154,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private Dictionary<int, ColumnView> details = new Dictionary<int, ColumnView>();
         private int focused = -1;
         private bool refreshing;
+        private IList shownList;
         private ColumnView master;
         private int masterRow;
         private string relationName;
@@ -237,6 +238,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var detail = (ColumnView)((ColumnView)node.LevelTemplate).MemberwiseClone();
                 detail.grid = null;
                 detail.selected = new HashSet<int>();
+                detail.shownList = null;
                 detail.details = new Dictionary<int, ColumnView>();
                 detail.focused = -1;
                 detail.GridControl = null;
@@ -269,6 +271,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Odczytuje listę od nowa: liczba wierszy, fokus w jej granicach, widoki szczegółów.</summary>
         public void RefreshData()
         {
+            if (List != shownList) selected.Clear();
+            shownList = List;
             var count = RowCount;
             var keep = focused >= count ? count - 1 : focused < 0 && count > 0 ? 0 : focused;
             if (grid != null)

@@ -94,10 +94,11 @@ namespace Common.UI.Dialogs
             // BaseOkDialog
             // 
             this.CancelButton = this.cancelButton;
+            this.Font = new System.Drawing.Font(this.Font.FontFamily, 11.25F);
             this.Controls.Add(this.mainPanel);
             this.Controls.Add(this.buttonsPanel);
             this.Controls.Add(this.ribbonControl1);
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
         }
     }
 }
