@@ -386,7 +386,7 @@ namespace DevExpress.XtraEditors
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
-            panel.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(500, 0) });
+            panel.Controls.Add(new Label { Name = "text", Text = text, AutoSize = true, MaximumSize = new Size(500, 0) });
             var results = buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No } : new[] { DialogResult.OK };
             foreach (var result in results)
             {

@@ -321,7 +321,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     DefaultCellStyle = { Alignment = align == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : align == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft }
                 });
             }
-            g.CellValueNeeded += (s, e) => e.Value = g.Columns[e.ColumnIndex].Tag is GridColumn column ? GetValue(GetRow(e.RowIndex), column.FieldName) : selected.Contains(e.RowIndex);
+            g.CellValueNeeded += (s, e) => e.Value = g.Columns[e.ColumnIndex].Tag is GridColumn column ? GetRowCellValue(e.RowIndex, column) : selected.Contains(e.RowIndex);
             g.CellFormatting += Grid_CellFormatting;
             g.CurrentCellChanged += (s, e) =>
             {
@@ -351,21 +351,32 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            var appearance = new AppearanceObject();
-            RowStyle?.Invoke(this, new RowStyleEventArgs { RowHandle = e.RowIndex, Appearance = appearance });
-            if (((DataGridView)sender).Columns[e.ColumnIndex].Tag is GridColumn column)
+            var column = ((DataGridView)sender).Columns[e.ColumnIndex].Tag as GridColumn;
+            var (appearance, text) = CellLook(e.RowIndex, column, e.Value);
+            if (column != null)
             {
-                RowCellStyle?.Invoke(this, new RowCellStyleEventArgs { RowHandle = e.RowIndex, Column = column, Appearance = appearance });
-                var mask = column.ColumnEdit?.Mask;
-                var text = e.Value is IFormattable value && mask?.UseMaskAsDisplayFormat == true ? value.ToString(mask.EditMask, null) : e.Value?.ToString() ?? "";
-                var draw = new RowCellCustomDrawEventArgs { RowHandle = e.RowIndex, Column = column, CellValue = e.Value, DisplayText = text };
-                CustomDrawCell?.Invoke(this, draw);
-                e.Value = draw.DisplayText;
+                e.Value = text;
                 e.FormattingApplied = true;
             }
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
             if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = appearance.ForeColor;
         }
+
+        /// <summary>Wygląd i tekst komórki: RowStyle, RowCellStyle i CustomDrawCell.</summary>
+        internal (AppearanceObject, string) CellLook(int rowHandle, GridColumn column, object value)
+        {
+            var appearance = new AppearanceObject();
+            RowStyle?.Invoke(this, new RowStyleEventArgs { RowHandle = rowHandle, Appearance = appearance });
+            if (column == null) return (appearance, null);
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs { RowHandle = rowHandle, Column = column, Appearance = appearance });
+            var mask = column.ColumnEdit?.Mask;
+            var text = value is IFormattable formattable && mask?.UseMaskAsDisplayFormat == true ? formattable.ToString(mask.EditMask, null) : value?.ToString() ?? "";
+            var draw = new RowCellCustomDrawEventArgs { RowHandle = rowHandle, Column = column, CellValue = value, DisplayText = text };
+            CustomDrawCell?.Invoke(this, draw);
+            return (appearance, draw.DisplayText);
+        }
+
+        internal object GetRowCellValue(int rowHandle, GridColumn column) => GetValue(GetRow(rowHandle), column.FieldName);
 
         private static object GetValue(object row, string fieldName)
         {
