@@ -47,6 +47,7 @@ namespace Synchronizacja.Tests
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             thread.Start();
             Assert.True(thread.Join(60000), "okno bez odpowiedzi");
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
