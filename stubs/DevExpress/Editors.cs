@@ -189,12 +189,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => SelectedIndex < 0 ? null : SelectedValue;
-            set
-            {
-                var index = Items.Cast<object>().ToList().FindIndex(i => Equals(FilterItemOnProperty(i, ValueMember), value));
-                SelectedIndex = index;
-                if (index < 0) SelectedIndex = -1;
-            }
+            set => SelectedIndex = Items.Cast<object>().ToList().FindIndex(i => Equals(FilterItemOnProperty(i, ValueMember), value));
         }
 
         public object GetSelectedDataRow() => SelectedItem;
@@ -387,12 +382,13 @@ namespace DevExpress.XtraEditors
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
             panel.Controls.Add(new Label { Name = "text", Text = text, AutoSize = true, MaximumSize = new Size(500, 0) });
+            var row = new FlowLayoutPanel { AutoSize = true };
             var results = buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No } : new[] { DialogResult.OK };
             foreach (var result in results)
             {
-                var button = new Button { Text = result == DialogResult.Yes ? "Tak" : result == DialogResult.No ? "Nie" : "OK", DialogResult = result, Name = result.ToString() };
-                panel.Controls.Add(button);
+                row.Controls.Add(new Button { Text = result == DialogResult.Yes ? "Tak" : result == DialogResult.No ? "Nie" : "OK", DialogResult = result, Name = result.ToString() });
             }
+            panel.Controls.Add(row);
             Controls.Add(panel);
         }
 

@@ -8,7 +8,7 @@ namespace Common.Core.Sign
     /// </summary>
     public class Signer
     {
-        public X509Certificate2 Certificate { get; private set; }
+        private X509Certificate2 certificate;
 
         /// <summary>
         /// Wybiera certyfikat z kluczem prywatnym; false, gdy takiego nie ma.
@@ -17,9 +17,9 @@ namespace Common.Core.Sign
         {
             var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
-            Certificate = store.Certificates.Cast<X509Certificate2>().FirstOrDefault(c => c.HasPrivateKey);
+            certificate = store.Certificates.Cast<X509Certificate2>().FirstOrDefault(c => c.HasPrivateKey);
             store.Close();
-            return Certificate != null;
+            return certificate != null;
         }
     }
 }
