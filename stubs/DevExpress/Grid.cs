@@ -177,7 +177,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private bool CheckBoxes => OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
 
-        internal IList List => master == null ? GridControl?.List : master.GetRow(masterRow)?.GetType().GetProperty(relationName)?.GetValue(master.GetRow(masterRow), null) as IList;
+        internal IList List
+        {
+            get
+            {
+                if (master == null) return GridControl?.List;
+                var row = master.GetRow(masterRow);
+                return row?.GetType().GetProperty(relationName)?.GetValue(row, null) as IList;
+            }
+        }
 
         public int RowCount => List?.Count ?? 0;
 
@@ -271,9 +279,10 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Odczytuje listę od nowa: liczba wierszy, fokus w jej granicach, widoki szczegółów.</summary>
         public void RefreshData()
         {
-            if (List != shownList) selected.Clear();
-            shownList = List;
-            var count = RowCount;
+            var list = List;
+            if (list != shownList) selected.Clear();
+            shownList = list;
+            var count = list?.Count ?? 0;
             var keep = focused >= count ? count - 1 : focused < 0 && count > 0 ? 0 : focused;
             if (grid != null)
             {
