@@ -27,13 +27,21 @@ namespace Synchronizacja.Tests
             this.uslugi = uslugi;
         }
 
-        static void Szablon(ContextApp context, string typ, string tresc, string tytul = null)
+        static void Szablon(ContextApp context, string typ, string tresc, string tytul = null, bool domyslny = true)
         {
             using (var tx = context.DbSession.BeginTransaction())
             {
-                context.DbSession.Save(new Szablony { Typ = typ, Rodzaj = "Monity", Nazwa = typ, Tresc = tresc, TytulMsg = tytul, Domyslny = true });
+                context.DbSession.Save(new Szablony { Typ = typ, Rodzaj = "Monity", Nazwa = typ, Tresc = tresc, TytulMsg = tytul, Domyslny = domyslny });
                 tx.Commit();
             }
+        }
+
+        /// <summary>Przed domyślnym szablonem SMS o tej treści: niedomyślny SMS i domyślny E-Mail.</summary>
+        static void SzablonySms(ContextApp context, string tresc)
+        {
+            Szablon(context, "SMS", "niedomyślny {Kwota}", domyslny: false);
+            Szablon(context, "E-Mail", "e-mail {Kwota}", "Temat");
+            Szablon(context, "SMS", tresc);
         }
 
         /// <summary>Okno po zalogowaniu, z wczytanymi i zaznaczonymi deklaracjami Piekarni.</summary>
@@ -139,7 +147,7 @@ namespace Synchronizacja.Tests
             Run(() =>
             {
                 var context = Dane();
-                Szablon(context, "SMS", "{Nazwa klienta}: {Okres} {Kwota} do {Termin}");
+                SzablonySms(context, "{Nazwa klienta}: {Okres} {Kwota} do {Termin}");
                 var form = Wybrane(context);
                 using (var tx = context.DbSession.BeginTransaction())
                 {
@@ -156,6 +164,29 @@ namespace Synchronizacja.Tests
                 Assert.Equal("1:Piekarnia: wysłano SMS na 600 700 800", log[0]);
                 Assert.Contains($"{{\"numer\": \"600700800\", \"tresc\": \"Piekarnia: {Okres} 1,234.50 do 20.01.2030\"}}", uslugi.Sms());
                 Assert.NotNull(Grafik(form, 0).DataWyslaniaSMS);
+            });
+        }
+
+        [Fact]
+        public void Wysylki_deklaracji_po_ponownym_pobraniu_sa_w_jednym_zapisie()
+        {
+            Run(() =>
+            {
+                var context = Dane();
+                SzablonySms(context, "Jeden zapis {Kwota}");
+                var form = Wybrane(context);
+                Button(form, "Pobierz dane").PerformClick();
+                Wyslij<SendDialog>("simpleButton1");
+                Button(form, "Wyślij dane na platformę").PerformClick();
+                AnswerMessage(new List<string>());
+                Szczegoly(form, 0).ClickRow(0, false, MouseButtons.Right, 1).Single(m => m.Caption == "Wyślij SMS").PerformClick();
+                Assert.Contains("\"tresc\": \"Jeden zapis 1,234.50\"", uslugi.Sms());
+
+                Button(form, "Pobierz dane").PerformClick();
+                var podatki = Szczegoly(form, 0);
+                foreach (var kolumna in new[] { "colDataWyslaniaWW", "colWyslanoSms" }.Select(n => podatki.Columns.Single(c => c.Name == n)))
+                    Assert.NotEqual("-", podatki.CellLook(0, kolumna, podatki.GetRowCellValue(0, kolumna)).Item2);
+                Assert.Equal(1, context.DbSession.Query<GrafikElement>().Count(g => g.Typ == Common.Enums.TypDeklaracji.PIT && g.Okres == Okres));
             });
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Enums;
+using Common.Synchronizacja.Helpers;
 using Meltalix.Data.Interfaces;
 using Meltalix.Data.Items;
 using Meltalix.DB.Model;
@@ -37,6 +38,12 @@ namespace FK.Core
             {
                 var typ = (TypDeklaracji)Enum.Parse(typeof(TypDeklaracji), d.Typ);
                 var grafik = context.DbSession.Query<GrafikElement>().FirstOrDefault(g => g.Kontrahent == firma && g.Typ == typ && g.Okres == miesiac);
+                if (grafik == null)
+                {
+                    // zapisany od razu: każde pobranie i każda wysyłka tej deklaracji dzieli jeden zapis
+                    grafik = new GrafikElement { Kontrahent = firma, Typ = typ, Okres = miesiac };
+                    MsgSenders.Save(context, grafik);
+                }
                 return new Podatek
                 {
                     PodatekId = $"{firma.OptimaLogin}/{d.Id}",
@@ -47,7 +54,7 @@ namespace FK.Core
                     Kwota = d.Kwota,
                     Termin = d.Termin,
                     Status = d.Status,
-                    GrafikElement = grafik ?? new GrafikElement { Kontrahent = firma, Typ = typ, Okres = miesiac }
+                    GrafikElement = grafik
                 };
             }).ToList();
         }
