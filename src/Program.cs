@@ -32,7 +32,8 @@ namespace Common.Synchronizacja.View
 
         internal static Form CreatePanelForm(string name, IContextApp context)
         {
-            var type = typeof(Program).Assembly.GetTypes().First(t => t.GetCustomAttributes(typeof(ConfigurationAttribute), false).Cast<ConfigurationAttribute>().Any(a => a.Name == name));
+            var type = typeof(Program).Assembly.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(ConfigurationAttribute), false).Cast<ConfigurationAttribute>().Any(a => a.Name == name))
+                ?? throw new ArgumentException($"Nie ma panelu konfiguracji „{name}”.", nameof(name));
             var panel = (BaseConfigControl)Activator.CreateInstance(type);
             panel.context = context;
             panel.Dock = DockStyle.Fill;

@@ -238,6 +238,18 @@ namespace DevExpress.XtraEditors
 
     public class DateEdit : DateTimePicker
     {
+        public DateEdit()
+        {
+            Properties.Apply = () =>
+            {
+                var mask = Properties.Mask.EditMask;
+                if (!Properties.Mask.UseMaskAsDisplayFormat || string.IsNullOrEmpty(mask))
+                    return;
+                Format = DateTimePickerFormat.Custom;
+                CustomFormat = mask.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(mask[0])[0] : mask;
+            };
+        }
+
         public RepositoryItem Properties { get; } = new RepositoryItem();
         public object StyleController { get; set; }
         public object MenuManager { get; set; }

@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace Common.Types
@@ -10,8 +9,8 @@ namespace Common.Types
     {
         public MonthYearEdit()
         {
-            Format = DateTimePickerFormat.Custom;
-            CustomFormat = "MM.yyyy";
+            Properties.Mask.EditMask = "MM.yyyy";
+            Properties.Mask.UseMaskAsDisplayFormat = true;
         }
     }
 }

@@ -51,6 +51,15 @@ namespace Common.UI.Dialogs
             LoadForm();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (baseComponents != null))
+            {
+                baseComponents.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.baseComponents = new Container();

@@ -112,6 +112,7 @@ namespace Common.Synchronizacja.View.Dialogs
         private void SendProgress_EditValueChanged(object sender, EventArgs e)
         {
             EnableOkButton(((int)sendProgress.EditValue == sendProgress.Properties.Maximum));
+            simpleButton1.Enabled = (int)sendProgress.EditValue != sendProgress.Properties.Maximum;
         }
 
         private void SimpleButton1_Click(object sender, EventArgs e)

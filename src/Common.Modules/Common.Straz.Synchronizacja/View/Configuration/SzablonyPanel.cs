@@ -56,13 +56,20 @@ namespace Common.Synchronizacja.View.Configuration
             {
                 return;
             }
-            using (NHibernate.ITransaction tx = context.DbSession.BeginTransaction())
+            try
             {
-                context.DbSession.Delete(szablon);
-                tx.Commit();
-                szablonyBindingSource.Remove(szablon);
-                szablonyGrid.RefreshDataSource();
-            }        
+                using (NHibernate.ITransaction tx = context.DbSession.BeginTransaction())
+                {
+                    context.DbSession.Delete(szablon);
+                    tx.Commit();
+                    szablonyBindingSource.Remove(szablon);
+                    szablonyGrid.RefreshDataSource();
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonDialogs.MessageBoxError(ex);
+            }
         }
 
         private void NowySzablon()
@@ -80,13 +87,21 @@ namespace Common.Synchronizacja.View.Configuration
                 return;
             }
 
-            using (NHibernate.ITransaction tx = context.DbSession.BeginTransaction())
+            try
             {
-                context.DbSession.Save(dlgSzablon.Szablon);
-                szablonyBindingSource.Add(dlgSzablon.Szablon);
-                szablonyGrid.RefreshDataSource();
-                tx.Commit();
-            }            
+                using (NHibernate.ITransaction tx = context.DbSession.BeginTransaction())
+                {
+                    context.DbSession.Save(dlgSzablon.Szablon);
+                    tx.Commit();
+                    szablonyBindingSource.Add(dlgSzablon.Szablon);
+                    szablonyGrid.RefreshDataSource();
+                }
+            }
+            catch (Exception ex)
+            {
+                context.DbSession.Clear();
+                CommonDialogs.MessageBoxError(ex);
+            }
         }
 
         private void EdycjaSzablonu()

@@ -122,7 +122,7 @@ namespace Common.Synchronizacja.View.Modules {
 			}
 
 			var items = itemToSendBindingSource.List.Cast<ItemToSend>().ToList();
-			SendDialog dialog = new SendDialog(items, program, pdf_sign, false);
+			using SendDialog dialog = new SendDialog(items, program, pdf_sign, false);
 			dialog.Context = Context;
 			dialog.ShowDialog();
 			foreach (var item in dialog.SendItem)
@@ -350,6 +350,7 @@ namespace Common.Synchronizacja.View.Modules {
 				SendDialog dialog = new SendDialog(list, program, new Signer(), false);
 				dialog.Context = Context;
 				dialog.ShowDialog();
+				dialog.Dispose();
 				break;
 			}
 			this.GetFirmaDaneDeklaracji(true, firmyView.FocusedRowHandle);
