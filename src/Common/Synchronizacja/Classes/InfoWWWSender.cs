@@ -28,7 +28,7 @@ namespace Common.Synchronizacja.Classes
             foreach (var item in dane)
             {
                 var podatek = item.Podatek;
-                var opis = $"{item.KontrhaneName}, {podatek.TypStr} za {item.Okres}";
+                var opis = $"{item.KontrahentName}, {podatek.TypStr} za {item.Okres}";
                 try
                 {
                     MsgSenders.PostForm(ConfigurationManager.AppSettings["PanelUrl"], new NameValueCollection

@@ -14,7 +14,7 @@ namespace Common.Synchronizacja.Classes
         }
 
         public string Okres { get; }
-        public string KontrhaneName { get; set; }
+        public string KontrahentName { get; set; }
         public Podatek Podatek { get; set; }
         public Kontrahent Kontrahent { get; set; }
     }

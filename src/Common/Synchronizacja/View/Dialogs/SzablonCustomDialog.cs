@@ -65,10 +65,10 @@ namespace Common.Synchronizacja.View.Dialogs
         
         private void Init()
         {
-            var list = new List<RodzajSzalonuItem>();
+            var list = new List<RodzajSzablonuItem>();
             foreach (RodzajSzablonu value in Enum.GetValues(typeof(RodzajSzablonu)))
             {
-                list.Add(new RodzajSzalonuItem { RodzajSzablonu = value, Nazwa = Tools.DescriptionAttr(value) });
+                list.Add(new RodzajSzablonuItem { RodzajSzablonu = value, Nazwa = Tools.DescriptionAttr(value) });
             }
             cbRodzaj.Properties.DataSource = list;
             cbRodzaj.Properties.ForceInitialize();
@@ -155,7 +155,7 @@ namespace Common.Synchronizacja.View.Dialogs
         {
             try
             {
-                var item = cbRodzaj.GetSelectedDataRow() as RodzajSzalonuItem;
+                var item = cbRodzaj.GetSelectedDataRow() as RodzajSzablonuItem;
                 if (item == null) return;
                 SetFields(item.RodzajSzablonu);
             }

@@ -597,7 +597,7 @@ namespace Common.Synchronizacja.View.Modules {
 			// colKontrahent
 			// 
 			this.colKontrahent.Caption = "Klient";
-			this.colKontrahent.FieldName = "KontrhaneName";
+			this.colKontrahent.FieldName = "KontrahentName";
 			this.colKontrahent.Name = "colKontrahent";
 			this.colKontrahent.OptionsColumn.AllowEdit = false;
 			this.colKontrahent.OptionsColumn.ReadOnly = true;

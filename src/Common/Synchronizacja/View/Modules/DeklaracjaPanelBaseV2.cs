@@ -237,7 +237,7 @@ namespace Common.Synchronizacja.View.Modules {
 
 		private ItemToSend GetItemToSend(Podatek podatek) {
 			return new ItemToSend(okresEdit.DateTime.ToString("yyyyMM")) {
-				KontrhaneName = podatek.NazwaBazy,
+				KontrahentName = podatek.NazwaBazy,
 				Podatek = podatek,
 				Kontrahent = podatek.DaneDeklaracji.Firma
 			};
@@ -341,12 +341,12 @@ namespace Common.Synchronizacja.View.Modules {
 				MsgSenders.SendMail(Context, podatek, daneDeklaracji.Firma, okresEdit.DateTime.ToString("yyyyMM"));
 				break;
 			case "WWW":
-				ItemToSend item_to_sned = new ItemToSend(okresEdit.DateTime.ToString("yyyyMM")) {
+				ItemToSend item_to_send = new ItemToSend(okresEdit.DateTime.ToString("yyyyMM")) {
 					Kontrahent = daneDeklaracji.Firma,
-					KontrhaneName = daneDeklaracji.Firma.Nazwa,
+					KontrahentName = daneDeklaracji.Firma.Nazwa,
 					Podatek = podatek
 				};
-				var list = new List<ItemToSend>() { item_to_sned };
+				var list = new List<ItemToSend>() { item_to_send };
 				SendDialog dialog = new SendDialog(list, program, new Signer(), false);
 				dialog.Context = Context;
 				dialog.ShowDialog();

@@ -2,7 +2,7 @@ using Common.Enums;
 
 namespace Common.Synchronizacja.Classes
 {
-    public class RodzajSzalonuItem
+    public class RodzajSzablonuItem
     {
         public RodzajSzablonu RodzajSzablonu { get; set; }
         public string Nazwa { get; set; }
