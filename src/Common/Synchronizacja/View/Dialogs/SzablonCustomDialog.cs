@@ -168,7 +168,7 @@ namespace Common.Synchronizacja.View.Dialogs
         private void Fields_DoubleClick(object sender, System.EventArgs e)
         {
             var name = (sender as ListBoxControl).GetItemText((sender as ListBoxControl).SelectedIndex);
-            var text = $"{"{" + name + "}"}";
+            var text = "{" + name + "}";
             if (txtTresc.Text.Length + text.Length > txtTresc.Properties.MaxLength) return;
             txtTresc.Text = txtTresc.Text.Insert(txtTresc.SelectionStart, text);
             txtTresc.Focus();

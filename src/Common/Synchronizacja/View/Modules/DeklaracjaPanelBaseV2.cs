@@ -74,7 +74,7 @@ namespace Common.Synchronizacja.View.Modules {
 			if (program == null) return;
 			EnableDisableControls(false);
 			this.LoadDataSource();
-			deklaracje_loader = FK.Core.DeklaracjeLoader.GetDeklaracjeLoader(program, (IContextApp)Context);
+			deklaracje_loader = FK.Core.DeklaracjeLoader.GetDeklaracjeLoader(program, Context);
 			LoginFkSuccess();
 		}
 
@@ -98,10 +98,10 @@ namespace Common.Synchronizacja.View.Modules {
 			daneDeklaracjiBindingSource.Clear();
 			var kontrahents = DataLoaders.LoadKontrahenci(Context.DbSession, true, zawieszenieCheck.Checked, Enums.TypPodmiotuDB.ofirma);
 			foreach (var kontrahent in kontrahents) {
-				var items = new DaneDeklaracji() {
+				var dane_deklaracji = new DaneDeklaracji() {
 					Firma = kontrahent
 				};
-				this.daneDeklaracjiBindingSource.Add(items);
+				this.daneDeklaracjiBindingSource.Add(dane_deklaracji);
 			}
 
 			firmyGrid.RefreshDataSource();
@@ -166,13 +166,13 @@ namespace Common.Synchronizacja.View.Modules {
 		}
 
 		private void GetFirmaDaneDeklaracji(bool sel, int row) {
-			DaneDeklaracji selelcet = firmyView.GetRow(row) as DaneDeklaracji;
-			if (selelcet == null)
+			DaneDeklaracji dane = firmyView.GetRow(row) as DaneDeklaracji;
+			if (dane == null)
 				return;
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			if (sel == true) {
 				firmyView.SetMasterRowExpanded(row, false);
-				LoadPodatkiList(selelcet, row);
+				LoadPodatkiList(dane, row);
 			} else {
 				firmyView.SetMasterRowExpanded(row, false);
 			}
@@ -264,19 +264,19 @@ namespace Common.Synchronizacja.View.Modules {
 
 					ColumnView podatki_detailview = firmyView.GetDetailView(i, 0) as ColumnView;
 					if (podatki_detailview != null) {
-						DaneDeklaracji selelcet = firmyView.GetRow(i) as DaneDeklaracji;
-						SelectDetail(podatki_detailview, selelcet, sel);
+						DaneDeklaracji dane = firmyView.GetRow(i) as DaneDeklaracji;
+						SelectDetail(podatki_detailview, dane, sel);
 					}
 				}
 			} else {
 				ColumnView podatki_detailview = firmyView.GetDetailView(firmyView.FocusedRowHandle, 0) as ColumnView;
 				if (podatki_detailview == null) return;
-				DaneDeklaracji selelcet = firmyView.GetFocusedRow() as DaneDeklaracji;
-				if (selelcet == null) return;
+				DaneDeklaracji dane = firmyView.GetFocusedRow() as DaneDeklaracji;
+				if (dane == null) return;
 				if (e.Action == System.ComponentModel.CollectionChangeAction.Add) {
-					SelectDetail(podatki_detailview, selelcet, true);
+					SelectDetail(podatki_detailview, dane, true);
 				} else if (e.Action == System.ComponentModel.CollectionChangeAction.Remove) {
-					SelectDetail(podatki_detailview, selelcet, false);
+					SelectDetail(podatki_detailview, dane, false);
 				}
 			}
 
